@@ -10,10 +10,10 @@ namespace mirovan.SecGate.Core.Helpers
     public interface IDirectoryTreeViewHelper
     {
         /// <summary>
-        /// Returns folder and file counts plus an error flag; exceptionAction receives the
-        /// exceptions raised during the walk.
+        /// Returns folder and file counts plus a flag set when the file limit was hit;
+        /// exceptionAction receives the exceptions raised during the walk.
         /// </summary>
-        Task<(int folderCount, int fileCount, bool isErrorOccured)> CreateTree(string path, Action<UsbDirectory> action, string name = null, bool recursive = true, bool isRoot = false, UsbDirectory parent = null, Action<Exception> exceptionAction = null);
+        Task<(int generatedFolders, int generatedFiles, bool hitLimit)> CreateTree(string path, Action<UsbDirectory> action, string name = null, bool recursive = true, bool isRoot = false, UsbDirectory parent = null, Action<Exception> exceptionAction = null);
         List<UsbDirectory> ConvertToUsbDirectories(List<VirtualFileSystemNode> virtualFileSystemNodes, UsbDirectory parent);
         List<VirtualFileSystemNode> ConvertToVirtualFileSystem(List<UsbDirectory> usbDirectories);
         List<VirtualFileSystemNode> ConvertToVirtualFileSystem(List<SelectableVirtualFileSystemNode> selectableVirtualFileSystemNodes);

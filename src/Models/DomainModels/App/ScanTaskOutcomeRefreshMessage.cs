@@ -1,5 +1,4 @@
 using System;
-using mirovan.SecGate.Core.Components;
 using mirovan.SecGate.Core.Models.DomainModels.AppAuth;
 using MongoDB.Bson.Serialization.Attributes;
 

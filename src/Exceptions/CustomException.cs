@@ -1,0 +1,14 @@
+using System;
+
+namespace mirovan.SecGate.Core.Exceptions
+{
+	/// <summary>
+	/// Base of the exceptions that carry a fixed message of their own.
+	/// </summary>
+	public class CustomException : Exception
+	{
+		public CustomException(string message) : base(message)
+		{
+		}
+	}
+}

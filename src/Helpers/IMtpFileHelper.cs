@@ -1,0 +1,9 @@
+namespace mirovan.SecGate.Core.Helpers
+{
+	/// <summary>
+	/// File queries on the persistent MTP device.
+	/// </summary>
+	public interface IMtpFileHelper : IFileHelper
+	{
+	}
+}
