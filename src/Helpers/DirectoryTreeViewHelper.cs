@@ -53,11 +53,10 @@ namespace mirovan.SecGate.Core.Helpers
                 //count directories                          
                 var parent = usbDirectory ??
                              this.DirectoryTreeViewFactory.RootElement;
-                // The tuple counters only cover this one child; the nested HandleDirectories and
-                // HandleFiles calls inside CreateChild already add their own children to
+                // CreateChild has already counted this folder, before its subtree, and the nested
+                // HandleDirectories and HandleFiles calls inside it add their own children to
                 // storageStatistics directly.
                 var (directoryUsbDir, directoriesGenerated, filesGenerated, createChildFileLimitHit) = CreateChild(parent, directory, TYPE_DIR, storageStatistics, recursive);
-                storageStatistics.FolderCounter += directoriesGenerated;
                 storageStatistics.FileCounter += filesGenerated;
                 // Once set, the flag stays set, and every later AddChildren call returns true at
                 // the top without touching the tree.
@@ -135,14 +134,14 @@ namespace mirovan.SecGate.Core.Helpers
 
             DirectoryInfo directoryInfoCurrent = new DirectoryInfo(parent.Path);
             IEnumerable<string> myDirs = GetEnumeratedDirectories(storageStatistics, parent);
+            if (myDirs == null)
+            {
+                return;
+            }
             // Count() runs the whole sorted query here, and the foreach runs it again below.
             if (myDirs.Count() > 0)
             {
                 parent.HasChildren = true;
-            }
-            if (myDirs == null)
-            {
-                return;
             }
 
             foreach (var mydir in myDirs)
@@ -239,8 +238,7 @@ namespace mirovan.SecGate.Core.Helpers
             }
             catch (Exception ex)
             {
-                // exceptionAction is passed in, but the base HandleException only logs; overriders
-                // may invoke it.
+                // HandleException logs the exception and hands it to exceptionAction.
                 this.HandleException(ex, exceptionAction);
             }
             return (storageStatistics.FolderCounter, storageStatistics.FileCounter, storageStatistics.FileLimitHit);
@@ -254,6 +252,7 @@ namespace mirovan.SecGate.Core.Helpers
         protected virtual void HandleException(Exception ex, Action<Exception> action)
         {
             LoggerService.LogError(ex);
+            action?.Invoke(ex);
         }
 
         /// <summary>
@@ -283,8 +282,8 @@ namespace mirovan.SecGate.Core.Helpers
                         directoriesGenerated++;
                         storageStatistics.FileLimitHit = storageStatistics.FileLimitHit ||
                             (storageStatistics.FolderCounter + storageStatistics.FileCounter + 1 >= this.DirectoryTreeViewFactory.MaxAllowedFilesInFileStructure);
-                        // The folder is counted here and again by the caller through
-                        // directoriesGenerated, so each folder adds 2 to FolderCounter.
+                        // The folder is counted here, before its subtree, so the limit checks
+                        // below it include it; the caller does not count it again.
                         storageStatistics.FolderCounter++;
 
                         directoryUsbDir = new UsbDirectory(
@@ -327,20 +326,23 @@ namespace mirovan.SecGate.Core.Helpers
             return (directoryUsbDir, directoriesGenerated, filesGenerated, storageStatistics.FileLimitHit);
         }
         /// <summary>
-        /// The recursive call leaves out parent, so only the top-level nodes get a Parent; deeper
-        /// nodes have Parent null.
+        /// Each new node is the parent of its converted children; the top-level nodes get parent.
         /// </summary>
         public List<UsbDirectory> ConvertToUsbDirectories(List<VirtualFileSystemNode> virtualFileSystemNodes, UsbDirectory parent = null)
         {
-            return virtualFileSystemNodes.Select(virtualFileSystemNode => new UsbDirectory()
+            return virtualFileSystemNodes.Select(virtualFileSystemNode =>
             {
-                Name = virtualFileSystemNode.Name,
-                NodeType = virtualFileSystemNode.NodeType,
-                Path = virtualFileSystemNode.ID,
-                Parent = parent,
-                Children = new ObservableCollection<UsbDirectory>(this.ConvertToUsbDirectories(virtualFileSystemNode.Children.ToList())),
-                IsChecked = false,
-                HasChildren = virtualFileSystemNode.HasChildren,
+                var usbDirectory = new UsbDirectory()
+                {
+                    Name = virtualFileSystemNode.Name,
+                    NodeType = virtualFileSystemNode.NodeType,
+                    Path = virtualFileSystemNode.ID,
+                    Parent = parent,
+                    IsChecked = false,
+                    HasChildren = virtualFileSystemNode.HasChildren,
+                };
+                usbDirectory.Children = new ObservableCollection<UsbDirectory>(this.ConvertToUsbDirectories(virtualFileSystemNode.Children.ToList(), usbDirectory));
+                return usbDirectory;
             }).ToList();
         }
 

@@ -75,18 +75,12 @@ namespace mirovan.SecGate.Core.Helpers
 		protected override void HandleException(Exception ex, Action<Exception> action)
 		{
 			// A COM error from the device is taken as unplugging, so the device is marked removed
-			// before the callback runs.
+			// before the base logs the exception and runs the callback.
 			if (ex is COMException)
 			{
 				MediaDeviceHelper.DeviceRemoved = true;
-				if (action != null)
-				{
-					action.Invoke(ex);
-				}
 			}
 
-			// Runs for every exception, so for a COM error the callback may be invoked a second
-			// time by the base.
 			base.HandleException(ex, action);
 		}
 		#endregion
