@@ -63,7 +63,7 @@ namespace mirovan.SecGate.Core.Models.DomainModels.MachineModules
 
         public virtual Boolean IsToLongSystemLoad()
         {
-            return false;
+            return MachineModuleStatus == MachineModuleStatus.Resetting && (DateTime.Now - _resettingTime).TotalMilliseconds > _systemLoadMaxTime;
         }
 
         /// <summary>

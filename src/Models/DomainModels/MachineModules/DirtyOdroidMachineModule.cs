@@ -19,7 +19,7 @@ namespace mirovan.SecGate.Core.Models.DomainModels.MachineModules
 
         public void AddMachineUsedUsbStick(String machineKey)
         {
-            if (_machineUsedUsbStick.Contains(machineKey))
+            if (!_machineUsedUsbStick.Contains(machineKey))
             {
                 _machineUsedUsbStick.Add(machineKey);
             }

@@ -24,7 +24,7 @@ namespace mirovan.SecGate.Core.Models.DomainModels.MachineModules
 
         public void AddMachineUsedShare(string machineKey)
         {
-            if (_machineUsedShare.Contains(machineKey))
+            if (!_machineUsedShare.Contains(machineKey))
             {
                 _machineUsedShare.Add(machineKey);
             }
