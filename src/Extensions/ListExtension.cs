@@ -7,7 +7,7 @@ namespace mirovan.SecGate.Core.Extensions
 	public static class ListExtension
 	{
 		/// <summary>
-		/// Inserts before the first element not less than the item, so equal items go after
+		/// Inserts before the first element greater than the item, so equal items go after
 		/// existing ones; e.g. adding 3 to [1,3,5] gives index 2. Linear scan.
 		/// </summary>
 		public static void AddSorted<T>(this IList<T> list, T item, IComparer<T> comparer = null)
@@ -20,7 +20,7 @@ namespace mirovan.SecGate.Core.Extensions
 				}
 
 				var i = 0;
-				while (i < list.Count && comparer.Compare(list[i], item) < 0)
+				while (i < list.Count && comparer.Compare(list[i], item) <= 0)
 					i++;
 
 				list.Insert(i, item);
