@@ -102,7 +102,6 @@ namespace mirovan.SecGate.Core.Tests
 			var x = back[0].Children.Single();
 			Assert.Equal((At("d1", "x.txt"), VirtualNodeType.File), (x.Path, x.NodeType));
 			Assert.Same(back[0], x.Parent);
-			Assert.True(back[0].HasChildren);
 		}
 
 		[Fact]

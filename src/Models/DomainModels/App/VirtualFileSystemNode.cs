@@ -21,7 +21,6 @@ namespace mirovan.SecGate.Core.Models.DomainModels.App
 		public void SetChildren(List<VirtualFileSystemNode> children)
 		{
 			Children = children ?? new List<VirtualFileSystemNode>();
-			HasChildren = Children.Count > 0;
 		}
 	}
 
