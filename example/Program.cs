@@ -48,7 +48,7 @@ namespace mirovan.SecGate.Example
 			{
 				Console.WriteLine($"connected: {device.FriendlyName} ({device.TotalSize} bytes)");
 				devices.SetPersistentMediaDeviceByDeviceId(device.DeviceId);
-				PrintTreeAndSize(treeHelper, fileHelper, device.DeviceId, @"", limit);
+				PrintTreeAndSize(treeHelper, fileHelper, device.DeviceId, @"\", limit);
 			};
 			devices.DeviceDisconnected += device => Console.WriteLine($"disconnected: {device.FriendlyName}");
 
