@@ -33,7 +33,7 @@ namespace mirovan.SecGate.Core.Helpers
 		public event Action<MediaDeviceViewModel> DeviceDisconnected;
 
 		protected CancellationTokenSource CancellationToken { get; set; }
-		protected bool IsStopped { get; set; }
+		protected bool IsStopped { get; set; } = true;
 		protected bool ShouldStop { get; set; }
 
 		public bool DeviceRemoved { get; set; }
@@ -41,8 +41,9 @@ namespace mirovan.SecGate.Core.Helpers
 
 		public void SetPersistentMediaDeviceByDeviceId(string deviceId)
 		{
-			// Replaces any previous device; on no match the property becomes null and
-			// DeviceRemoved keeps its old value.
+			// Disconnects and replaces any previous device; on no match the property becomes null
+			// and DeviceRemoved keeps its old value.
+			Device?.Disconnect();
 			Device = GetOriginalMediaDeviceByDeviceId(deviceId);
 			if (Device != null)
 			{
@@ -113,10 +114,10 @@ namespace mirovan.SecGate.Core.Helpers
 						{
 							try
 							{
-								originalMediaDevices = GetMediaDevices.Invoke();
-								// Only a change in count triggers a diff, so a device swapped for
-								// another within one poll keeps the count equal and goes
-								// unnoticed.
+								originalMediaDevices = GetMediaDevices.Invoke().Where(d => d.MediaDriveInfo.Length > 0);
+								// Only devices with drives are compared with the cache, and only a
+								// change in count triggers a diff, so a device swapped for another
+								// within one poll keeps the count equal and goes unnoticed.
 								if (originalMediaDevices.Count() != CachedMediaDevices.Count())
 									CheckDevices(originalMediaDevices.ToList());
 							}
@@ -129,14 +130,15 @@ namespace mirovan.SecGate.Core.Helpers
 								Task.Delay(TaskDelayTime).Wait();
 							}
 						}
-
-						// Stop spins on this flag; if the outer try throws before reaching here,
-						// Stop never returns.
-						IsStopped = true;
 					}
 					catch (Exception ex)
 					{
 						Logger.LogError(ex);
+					}
+					finally
+					{
+						// Stop spins on this flag, so it is set however the loop ends.
+						IsStopped = true;
 					}
 				}, CancellationToken.Token);
 			}
@@ -162,9 +164,8 @@ namespace mirovan.SecGate.Core.Helpers
 						CachedMediaDevices.Clear();
 					}
 
-					// Calling Stop before any Start leaves CancellationToken null and this line
-					// throws.
-					if (!CancellationToken.Token.CanBeCanceled) return;
+					// Calling Stop before any Start leaves CancellationToken null.
+					if (CancellationToken == null || !CancellationToken.Token.CanBeCanceled) return;
 					CachedMediaDevices.Clear();
 					CancellationToken.Cancel();
 				}
@@ -173,8 +174,8 @@ namespace mirovan.SecGate.Core.Helpers
 
 		private void RefreshMediaDevices(IEnumerable<MediaDeviceModel> devices)
 		{
-			// Devices without drive info are left out of the cache, so a device with zero drives
-			// never raises DeviceConnected once the counts match.
+			// Devices without drive info are left out of the cache and of the poll's comparison,
+			// so a device raises DeviceConnected once it reports a drive.
 			CachedMediaDevices = devices.Where(d => d.MediaDriveInfo.Length > 0)
 				.Select(s => new MediaDeviceViewModel
 				{

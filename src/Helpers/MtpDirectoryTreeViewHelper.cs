@@ -46,8 +46,7 @@ namespace mirovan.SecGate.Core.Helpers
 
 		protected override bool HasChildDirectories(UsbDirectory parent)
 		{
-			// Throws if the device is null; unlike the enumerators below there is no null or
-			// removal check here.
+			if (MediaDeviceHelper.Device == null || MediaDeviceHelper.DeviceRemoved) return false;
 			var directoryInfo = MediaDeviceHelper.Device.GetDirectoryInfo(parent.Path);
 			return directoryInfo.EnumerateDirectories().Count() > 0 || directoryInfo.EnumerateFiles().Count() > 0;
 		}

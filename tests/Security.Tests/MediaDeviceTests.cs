@@ -82,6 +82,36 @@ namespace mirovan.SecGate.Core.Tests
 		}
 
 		[Fact]
+		public void DeviceWithoutDrivesIsReportedOnceItHasOne()
+		{
+			var drives = new MediaDriveInfo[0];
+			_devices.Init(() => new[] { new MediaDeviceModel { DeviceId = "locked", MediaDriveInfo = drives } }, MediaDevice.GetDevices);
+			var connected = new BlockingCollection<MediaDeviceViewModel>();
+			_devices.DeviceConnected += connected.Add;
+			_devices.Start();
+			Thread.Sleep(1500);
+			Assert.Empty(connected);
+
+			drives = MediaDevice.GetDevices().Single().GetDrives();
+			Assert.True(connected.TryTake(out var unlocked, 5000));
+			Assert.Equal("locked", unlocked.DeviceId);
+			Assert.False(connected.TryTake(out _, 1500));
+			Assert.True(_devices.Stop().Wait(5000));
+		}
+
+		[Fact]
+		public void StopEndsWhenNoPollingLoopRuns()
+		{
+			Assert.True(new MediaDeviceHelper(_logger).Stop().Wait(5000));
+
+			_devices.Init(() => throw new IOException("no device source"), MediaDevice.GetDevices);
+			_devices.Start();
+			Thread.Sleep(500);
+			Assert.True(_devices.Stop().Wait(5000));
+			Assert.Equal("no device source", Assert.Single(_logger.Errors));
+		}
+
+		[Fact]
 		public void MtpTreeOfTheDevice()
 		{
 			_devices.SetPersistentMediaDeviceByDeviceId("phone");
