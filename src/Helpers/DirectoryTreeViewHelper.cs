@@ -349,9 +349,10 @@ namespace mirovan.SecGate.Core.Helpers
         /// <summary>
         /// A checked folder stands for its whole subtree and is not descended into. Checked
         /// children of an unchecked node are added here and may be added again when the recursion
-        /// visits them, because this branch does not check Contains.
+        /// visits them, because this branch does not check Contains. Returns the list that the
+        /// selections were added to.
         /// </summary>
-        public void GetSelectedUsbDirectories(List<UsbDirectory> usbDirectories, List<UsbDirectory> selectedUsbDirectories = null)
+        public List<UsbDirectory> GetSelectedUsbDirectories(List<UsbDirectory> usbDirectories, List<UsbDirectory> selectedUsbDirectories = null)
         {
             if (selectedUsbDirectories == null)
             {
@@ -372,6 +373,7 @@ namespace mirovan.SecGate.Core.Helpers
                     this.GetSelectedUsbDirectories(node.Children.ToList(), selectedUsbDirectories);
                 }
             });
+            return selectedUsbDirectories;
         }
 
         public List<VirtualFileSystemNode> ConvertToVirtualFileSystem(List<UsbDirectory> usbDirectories)
@@ -431,7 +433,7 @@ namespace mirovan.SecGate.Core.Helpers
             }
             parent.Children.ToList().ForEach(child =>
             {
-                var path = this.CreatePath(pathes, child, parentName + "/" + child.Name);
+                var path = this.CreatePath(pathes, child, (parentName ?? "/" + parent.Name) + "/" + child.Name);
                 if (child.Children.Count == 0)
                 {
                     if (path != null)

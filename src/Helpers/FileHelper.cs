@@ -35,9 +35,8 @@ namespace mirovan.SecGate.Core.Helpers
             var pathRoot = this.GetPathRoot(fileOrFolderPath);
             if (!string.IsNullOrEmpty(pathRoot))
             {
-                // GetDirectoryName returns null for a bare root such as "E:\", and Remove would
-                // then throw.
-                directoryname = directoryname.Remove(0, pathRoot.Length);
+                // GetDirectoryName returns null for a bare root such as "E:\", which gives "/".
+                directoryname = directoryname?.Remove(0, pathRoot.Length);
             }
             if (string.IsNullOrEmpty(directoryname))
             {

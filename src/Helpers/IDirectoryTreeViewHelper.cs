@@ -25,6 +25,6 @@ namespace mirovan.SecGate.Core.Helpers
         /// <summary>
         /// selectedUsbDirectories is optional and defaults to null.
         /// </summary>
-        void GetSelectedUsbDirectories(List<UsbDirectory> usbDirectories, List<UsbDirectory> selectedUsbDirectories = null);
+        List<UsbDirectory> GetSelectedUsbDirectories(List<UsbDirectory> usbDirectories, List<UsbDirectory> selectedUsbDirectories = null);
     }
 }

@@ -133,7 +133,7 @@ namespace mirovan.SecGate.Core.Tests
 
 			var pathes = _helper.CreatePathes(new List<VirtualFileSystemNode> { a, new VirtualFileSystemNode { Name = "B" } });
 
-			Assert.Equal(new[] { "/a1", "/a2/x", "/B" }, pathes);
+			Assert.Equal(new[] { "/A/a1", "/A/a2/x", "/B" }, pathes);
 		}
 	}
 }

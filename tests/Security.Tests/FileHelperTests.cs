@@ -44,6 +44,7 @@ namespace mirovan.SecGate.Core.Tests
 
 			Assert.Equal("/a/b", helper.GetRelativePath("/a/b/f.txt"));
 			Assert.Equal("/", helper.GetRelativePath("/f.txt"));
+			Assert.Equal("/", helper.GetRelativePath("/"));
 		}
 
 		[Fact]
