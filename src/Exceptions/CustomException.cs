@@ -10,5 +10,9 @@ namespace mirovan.SecGate.Core.Exceptions
 		public CustomException(string message) : base(message)
 		{
 		}
+
+		public CustomException(string message, Exception innerException) : base(message, innerException)
+		{
+		}
 	}
 }

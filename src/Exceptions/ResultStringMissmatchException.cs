@@ -3,11 +3,10 @@ namespace mirovan.SecGate.Core.Exceptions
     public class ResultStringMissmatchException : CustomException
     {
         /// <summary>
-        /// The inner exception is not passed to the base, so it is lost, and the message argument
-        /// appears only inside parentheses.
+        /// The message argument appears only inside parentheses.
         /// </summary>
         public ResultStringMissmatchException(string message, System.Exception innerException) : base(
-            $"Input String doesnt have the correct format. We are expecting values which include Success, Failed or Warning.  ({message})")
+            $"Input String doesnt have the correct format. We are expecting values which include Success, Failed or Warning.  ({message})", innerException)
         {
 
         }

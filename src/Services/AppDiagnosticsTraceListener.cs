@@ -67,6 +67,9 @@ namespace mirovan.SecGate.Core.Services
         public void Clear()
         {
             _diagnosticsOutput.Clear();
+
+            // notify the Trace property changed
+            OnPropertyChanged(new PropertyChangedEventArgs("Trace"));
         }
 
         /// <summary>

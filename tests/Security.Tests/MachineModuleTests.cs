@@ -100,6 +100,7 @@ namespace mirovan.SecGate.Core.Tests
 			module.AddMachineUsedShare("AvScanner1");
 			module.AddMachineUsedShare("AvScanner1");
 			Assert.EndsWith("ShareInUse:1", module.ToString());
+			Assert.False(module.IsReadyToWork());
 
 			module.CopyData();
 			Assert.False(module.IsReadyToWork());

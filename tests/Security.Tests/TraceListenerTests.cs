@@ -25,8 +25,10 @@ namespace mirovan.SecGate.Core.Tests
 
 			Assert.Contains("gateway started", listener.Trace);
 			Assert.Contains("Trace", changed);
+			changed.Clear();
 			listener.Clear();
 			Assert.Equal(string.Empty, listener.Trace);
+			Assert.Equal(new[] { "Trace" }, changed);
 		}
 	}
 }

@@ -24,7 +24,7 @@ namespace mirovan.SecGate.Core.Models.DomainModels.App
 
 		public void ResetOperationProgress()
 		{
-			TotalProcessedBytes = 0;
+			TotalExpectedBytes = 0;
 			TotalProcessedBytes = 0;
 			CurrentObjectExpectedBytes = 0;
 		}

@@ -59,7 +59,7 @@ namespace mirovan.SecGate.Core.Models.DomainModels.MachineModules
         public override Boolean IsReadyToWork()
         {
             Boolean baseReady = base.IsReadyToWork();
-            return baseReady && _machineUsedShare.Count >= 0 && _hasDateFromDirtyAtShare == false;
+            return baseReady && _machineUsedShare.Count == 0 && _hasDateFromDirtyAtShare == false;
 
         }
 
