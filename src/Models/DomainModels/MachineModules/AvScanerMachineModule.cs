@@ -34,7 +34,7 @@ namespace mirovan.SecGate.Core.Models.DomainModels.MachineModules
         public override void ReInitModule()
         {
             base.ReInitModule();
-            AvScanerStaus = global::mirovan.SecGate.Core.Models.DomainModels.Enums.AvScanerStaus.Undefined;
+            AvScanerStaus = AvScanerStaus.Undefined;
             DestinationFolderMountStatus  = DestinationFolderStatus.Unmounted;
         }
         /// <summary>

@@ -11,7 +11,7 @@ namespace mirovan.SecGate.Core.Models.DomainModels.MachineModules
     public abstract class BaseMachineModule : IBaseMachineModule
     {
         protected Int32 _systemLoadMaxTime;
-        private readonly Int32 _beginVaueOfNumberOfRecoveryAttempt;
+        private readonly Int32 _beginValueOfNumberOfRecoveryAttempt;
         private DateTime _resettingTime;
 
         public String MachineKey { get; protected set; }
@@ -35,16 +35,16 @@ namespace mirovan.SecGate.Core.Models.DomainModels.MachineModules
             IsRequaredModule = isRequaredModule;
             NumberOfRecoveryAttempt = numberOfRecoveryAttempt;
             // The starting budget is kept so ReInitModule and ReadyToWork can restore it.
-            _beginVaueOfNumberOfRecoveryAttempt = numberOfRecoveryAttempt;
+            _beginValueOfNumberOfRecoveryAttempt = numberOfRecoveryAttempt;
             _resettingTime = DateTime.MinValue;
-            _systemLoadMaxTime = 180000; // 180000
+            _systemLoadMaxTime = 180000;
             DataSizeOnModule = 0;
             IsResetModule = false;
         }
 
         public virtual Boolean IsReadyToWork()
         {
-            return MachineModuleStatus == global::mirovan.SecGate.Core.Models.DomainModels.Enums.MachineModuleStatus.ReadyToWork && IsResetModule == false;
+            return MachineModuleStatus == MachineModuleStatus.ReadyToWork && IsResetModule == false;
         }
 
         public virtual Boolean IsStausErrorOrUndefined()
@@ -81,7 +81,7 @@ namespace mirovan.SecGate.Core.Models.DomainModels.MachineModules
         public virtual void ReInitModule()
         {
             MachineModuleStatus = MachineModuleStatus.Undefined;
-            NumberOfRecoveryAttempt = _beginVaueOfNumberOfRecoveryAttempt;
+            NumberOfRecoveryAttempt = _beginValueOfNumberOfRecoveryAttempt;
             _resettingTime = DateTime.MinValue;
             SetDataSize(0);
             SetResetModule(false);
@@ -137,7 +137,7 @@ namespace mirovan.SecGate.Core.Models.DomainModels.MachineModules
         /// </summary>
         protected virtual void ReadyToWork()
         {
-            NumberOfRecoveryAttempt = _beginVaueOfNumberOfRecoveryAttempt;
+            NumberOfRecoveryAttempt = _beginValueOfNumberOfRecoveryAttempt;
         }
         public override string ToString()
         {

@@ -36,7 +36,7 @@ namespace mirovan.SecGate.Core.Models.DomainModels.MachineModules
 
         public virtual Boolean IsUsbConnected()
         {
-            return UsbConnectedStatus == global::mirovan.SecGate.Core.Models.DomainModels.Enums.UsbConnectedStatus.Connected;
+            return UsbConnectedStatus == UsbConnectedStatus.Connected;
         }
         
         public virtual void SetCopyOperationStatus(CopyOperationStatus copyOperationStatus)

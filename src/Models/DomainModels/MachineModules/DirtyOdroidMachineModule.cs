@@ -48,9 +48,7 @@ namespace mirovan.SecGate.Core.Models.DomainModels.MachineModules
         public override Boolean IsReadyToWork()
         {
             Boolean baseReady = base.IsReadyToWork();
-            Boolean other = (_machineUsedUsbStick.Count == 0);
-
-            return baseReady && other;
+            return baseReady && _machineUsedUsbStick.Count == 0;
         }
 
         public override String ToString()

@@ -7,17 +7,17 @@ namespace mirovan.SecGate.Core.Models.DomainModels.MachineModules
 {
     /// <summary>
     /// Share host module with the fixed key "Share". It tracks the machines using the share and the
-    /// _hasDateFromDirtyAtShare flag.
+    /// _hasDataFromDirtyAtShare flag.
     /// </summary>
     public class ShareMachineModule : BaseMachineModule,IShareMachineModule
     {
         private List<String> _machineUsedShare;
-        private Boolean _hasDateFromDirtyAtShare;
+        private Boolean _hasDataFromDirtyAtShare;
 
         public ShareMachineModule(Int32 numberOfRecoveryAttempt) : base("Share",MachineModuleType.ShareVirtualHost, numberOfRecoveryAttempt)
         {
             _machineUsedShare = new List<string>();
-            _hasDateFromDirtyAtShare = false;
+            _hasDataFromDirtyAtShare = false;
         }
 
        
@@ -48,18 +48,18 @@ namespace mirovan.SecGate.Core.Models.DomainModels.MachineModules
         /// </summary>
         public void CopyData()
         {
-            _hasDateFromDirtyAtShare = true;
+            _hasDataFromDirtyAtShare = true;
         }
         public override void ReInitModule()
         {
             base.ReInitModule();
             _machineUsedShare.Clear();
-             _hasDateFromDirtyAtShare = false;
+             _hasDataFromDirtyAtShare = false;
         }
         public override Boolean IsReadyToWork()
         {
             Boolean baseReady = base.IsReadyToWork();
-            return baseReady && _machineUsedShare.Count == 0 && _hasDateFromDirtyAtShare == false;
+            return baseReady && _machineUsedShare.Count == 0 && _hasDataFromDirtyAtShare == false;
 
         }
 
@@ -72,7 +72,7 @@ namespace mirovan.SecGate.Core.Models.DomainModels.MachineModules
         {
             base.ResetMachine();
             _machineUsedShare.Clear();
-            _hasDateFromDirtyAtShare = false;
+            _hasDataFromDirtyAtShare = false;
         }
         /// <summary>
         /// Entering ReadyToWork clears both the user list and the flag, so earlier copied data no
@@ -82,7 +82,7 @@ namespace mirovan.SecGate.Core.Models.DomainModels.MachineModules
         {
             base.ReadyToWork();
             _machineUsedShare.Clear();
-            _hasDateFromDirtyAtShare = false;
+            _hasDataFromDirtyAtShare = false;
         }
     }
 }
