@@ -5,7 +5,7 @@ namespace mirovan.SecGate.Core.Helpers
 {
     public interface IFileHelper
     {
-        string GetRelativePath(string fileorFolderPath);
+        string GetRelativePath(string fileOrFolderPath);
         /// <summary>
         /// The callback receives a path and a size when one file is over singleFileSizeLimit.
         /// </summary>

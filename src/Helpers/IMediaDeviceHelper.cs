@@ -12,8 +12,8 @@ namespace mirovan.SecGate.Core.Helpers
         /// Device is the persistent device selected through SetPersistentMediaDeviceByDeviceId.
         /// </summary>
         MediaDevice Device { get; }
-        void SetPersistentMediaDeviceByDeviceId(string name);
-        MediaDevice GetOriginalMediaDeviceByDeviceId(string name);
+        void SetPersistentMediaDeviceByDeviceId(string deviceId);
+        MediaDevice GetOriginalMediaDeviceByDeviceId(string deviceId);
         MediaDeviceModel GetMediaDeviceByDeviceId(string deviceId);
         event Action<MediaDeviceViewModel> DeviceConnected;
         event Action<MediaDeviceViewModel> DeviceDisconnected;

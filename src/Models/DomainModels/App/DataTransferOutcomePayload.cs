@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace mirovan.SecGate.Core.Models.DomainModels.App
 {
 	/// <summary>
@@ -5,11 +7,11 @@ namespace mirovan.SecGate.Core.Models.DomainModels.App
 	/// </summary>
 	public class DataTransferOutcomePayload
 	{
-		public DataTransferOutcomePayload(System.Collections.Generic.List<ResolvedVirtualFileSystemNode> files)
+		public DataTransferOutcomePayload(List<ResolvedVirtualFileSystemNode> files)
 		{
 			Files = files;
 		}
 
-		public System.Collections.Generic.List<ResolvedVirtualFileSystemNode> Files { get; set; }
+		public List<ResolvedVirtualFileSystemNode> Files { get; set; }
 	}
 }
