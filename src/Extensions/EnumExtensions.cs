@@ -14,13 +14,13 @@ namespace mirovan.SecGate.Core.Extensions
 		public static string GetDescription(this Enum @enum)
 		{
 			var text = @enum.ToString();
-			var attributes = @enum.GetType().GetMember(@enum.ToString());
-			if (attributes?.Length > 0)
+			var members = @enum.GetType().GetMember(@enum.ToString());
+			if (members?.Length > 0)
 			{
-				var attribute = attributes[0].GetCustomAttributes(typeof(DescriptionAttribute), false);
-				if (attribute?.Length > 0)
+				var attributes = members[0].GetCustomAttributes(typeof(DescriptionAttribute), false);
+				if (attributes?.Length > 0)
 				{
-					text = ((DescriptionAttribute)attribute[0]).Description;
+					text = ((DescriptionAttribute)attributes[0]).Description;
 				}
 			}
 
